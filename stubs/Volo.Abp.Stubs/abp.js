@@ -13,7 +13,7 @@ var abp = {
         const move = (text, step, enabled) => Object.assign(abp.button(text, () => { skip += step; load(); }), { disabled: !enabled });
         const load = () => {
             const query = new URLSearchParams({ skipCount: skip, maxResultCount: size });
-            if (form) new FormData(form).forEach((value, key) => value && query.append(key.split('.').pop(), value));
+            if (form) new FormData(form).forEach((value, key) => value && query.append(key, value));
             fetch(url + '?' + query).then(r => r.json()).then(result => {
                 table.tBodies[0].replaceChildren(...result.items.map(item => {
                     const row = document.createElement('tr');
