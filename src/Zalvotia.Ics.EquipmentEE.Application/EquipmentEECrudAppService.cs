@@ -5,9 +5,7 @@ using Volo.Abp.ObjectMapping;
 
 namespace Zalvotia.Ics.EquipmentEE;
 
-/// <summary>
-/// Get, create and update of one entity; the app services are the HTTP API, at the route their class names.
-/// </summary>
+// The app services are the HTTP API, at the route that each class names.
 [Controller]
 public abstract class EquipmentEECrudAppService<TEntity, TDto, TCreateUpdateDto>(EquipmentEEDbContext db, IObjectMapper mapper)
     where TEntity : class

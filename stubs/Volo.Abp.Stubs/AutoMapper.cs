@@ -39,9 +39,7 @@ namespace Volo.Abp.AutoMapper
             services.AddTransient<IObjectMapper<TContext>, AutoMapperObjectMapper<TContext>>();
     }
 
-    /// <summary>
-    /// One mapper over the profiles of every assembly added to the options; those added with validation are checked at start.
-    /// </summary>
+    // One mapper over the profiles of the assemblies added; those added with validation are checked at start.
     public class AbpAutoMapperModule : AbpModule
     {
         public override void ConfigureServices(ServiceConfigurationContext context)

@@ -68,18 +68,15 @@ namespace Microsoft.Extensions.DependencyInjection
     {
         public static void AddApplicationPartIfNotExists(this IMvcBuilder builder, Assembly assembly)
         {
-            if (builder.PartManager.ApplicationParts.Any(p => p.Name == assembly.GetName().Name)) return;
-            builder.PartManager.ApplicationParts.Add(new AssemblyPart(assembly));
+            if (builder.PartManager.ApplicationParts.All(p => p.Name != assembly.GetName().Name))
+                builder.PartManager.ApplicationParts.Add(new AssemblyPart(assembly));
         }
     }
 }
 
 namespace Volo.Abp.AspNetCore.Mvc.UI.Theme.Shared
 {
-    /// <summary>
-    /// Sets up MVC as ABP would: Razor Pages and controllers, the pre-configured MVC builder actions, and [Display]
-    /// names read from the resource named for the model's assembly.
-    /// </summary>
+    // MVC with the pre-configured builder actions; [Display] names are read from the resource named for the model's assembly.
     public class AbpAspNetCoreMvcUiThemeSharedModule : AbpModule
     {
         public override void ConfigureServices(ServiceConfigurationContext context)

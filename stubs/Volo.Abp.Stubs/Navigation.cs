@@ -1,4 +1,5 @@
-// Stand-ins for ABP's UI navigation and permission checks; not ABP's code.
+// Stand-ins for ABP's UI navigation, and for its permission checks and sign-in: a name is granted when the setting
+// Permissions:Granted lists it. Not ABP's code.
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Localization;
@@ -40,9 +41,6 @@ public class MenuConfigurationContext(ApplicationMenu menu, IServiceProvider ser
 
     public IStringLocalizer GetLocalizer<TResource>() => services.GetRequiredService<IStringLocalizer<TResource>>();
 
-    /// <summary>
-    /// Stands in for permission management and sign-in: a name is granted when the setting Permissions:Granted lists it.
-    /// </summary>
     public Task<bool> IsGrantedAsync(string name) => Task.FromResult(services.GetRequiredService<IConfiguration>()
         .GetSection("Permissions:Granted").GetChildren().Any(c => c.Value == name));
 }

@@ -16,11 +16,6 @@ namespace Volo.Abp.VirtualFileSystem
 
 namespace Volo.Abp.Application.Dtos
 {
-    public class EntityDto<TKey>
-    {
-        public TKey Id { get; set; }
-    }
-
     public class PagedAndSortedResultRequestDto
     {
         public int SkipCount { get; set; }

@@ -1,12 +1,6 @@
 // Stand-in for ABP's client-side helpers: abp.list fills a paged table from an API, abp.modal opens a modal page in a dialog.
 var abp = {
-    button(text, onclick) {
-        const button = document.createElement('button');
-        button.type = 'button';
-        button.textContent = text;
-        button.onclick = onclick;
-        return button;
-    },
+    button: (text, onclick) => Object.assign(document.createElement('button'), { type: 'button', textContent: text, onclick }),
     list(table, url, columns, form) {
         const size = 10, pager = document.createElement('p');
         let skip = 0;
@@ -15,11 +9,11 @@ var abp = {
             const query = new URLSearchParams({ skipCount: skip, maxResultCount: size });
             if (form) new FormData(form).forEach((value, key) => value && query.append(key, value));
             fetch(url + '?' + query).then(r => r.json()).then(result => {
-                table.tBodies[0].replaceChildren(...result.items.map(item => {
-                    const row = document.createElement('tr');
+                table.tBodies[0].replaceChildren();
+                for (const item of result.items) {
+                    const row = table.tBodies[0].insertRow();
                     columns.forEach(column => row.insertCell().append(typeof column == 'function' ? column(item) : item[column] ?? ''));
-                    return row;
-                }));
+                }
                 pager.replaceChildren(move('<', -size, skip > 0), ` ${skip / size + 1} / ${Math.ceil(result.totalCount / size) || 1} `,
                     move('>', size, skip + size < result.totalCount));
             });

@@ -1,8 +1,5 @@
 namespace Zalvotia.Ics.EquipmentEE.Localization;
 
-/// <summary>
-/// The module's texts, read from EquipmentEEResource.resx beside this file.
-/// </summary>
 public class EquipmentEEResource
 {
 }

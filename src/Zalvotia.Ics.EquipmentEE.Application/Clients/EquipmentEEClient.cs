@@ -9,9 +9,6 @@ public class EquipmentEEClientGroup
     public string Remark { get; set; }
 }
 
-/// <summary>
-/// A scanning client at a gate: Code is the device number it sends.
-/// </summary>
 public class EquipmentEEClient
 {
     public Guid Id { get; set; }

@@ -14,9 +14,6 @@ public class EquipmentEERecord
     public EquipmentEEDirection Direction { get; set; }
 }
 
-/// <summary>
-/// A piece of equipment seen by a scan, found by the id (SrcId) in its QR code.
-/// </summary>
 public class EquipmentEEInfo
 {
     public Guid Id { get; set; }

@@ -13,9 +13,6 @@ namespace Zalvotia.Ics.EquipmentEE.Records;
 [Controller, Route("api/ics/equipment-ee/records/record")]
 public class EquipmentEERecordAppService(EquipmentEEDbContext db, IObjectMapper mapper) : IEquipmentEERecordAppService, ITransientDependency
 {
-    /// <summary>
-    /// Newest first; RecordTimeEnd's whole day is included.
-    /// </summary>
     [HttpGet]
     public Task<PagedResultDto<EquipmentEERecordDto>> GetListAsync(EquipmentEERecordGetListInput input) => db.Records
         .WhereIf(input.RecordTimeStart.HasValue, r => r.RecordTime >= input.RecordTimeStart.Value.Date)

@@ -3,33 +3,20 @@ using Zalvotia.Ics.EquipmentEE.Enums;
 
 namespace Zalvotia.Ics.EquipmentEE.Clients.Dtos;
 
-public class EquipmentEEClientGroupDto : EntityDto<Guid>
-{
-    public string Name { get; set; }
-    public string Remark { get; set; }
-}
-
 public class CreateUpdateEquipmentEEClientGroupDto
 {
     public string Name { get; set; }
     public string Remark { get; set; }
 }
 
-public class EquipmentEEClientGroupGetListInput : PagedAndSortedResultRequestDto
+public class EquipmentEEClientGroupDto : CreateUpdateEquipmentEEClientGroupDto
 {
-    /// <summary>
-    /// Part of the group name.
-    /// </summary>
-    public string Filter { get; set; }
+    public Guid Id { get; set; }
 }
 
-public class EquipmentEEClientDto : EntityDto<Guid>
+public class EquipmentEEClientGroupGetListInput : PagedAndSortedResultRequestDto
 {
-    public string Name { get; set; }
-    public string Code { get; set; }
-    public EquipmentEEDirection Direction { get; set; }
-    public Guid? GroupId { get; set; }
-    public string Remark { get; set; }
+    public string Filter { get; set; }
 }
 
 public class CreateUpdateEquipmentEEClientDto
@@ -39,6 +26,11 @@ public class CreateUpdateEquipmentEEClientDto
     public EquipmentEEDirection Direction { get; set; }
     public Guid? GroupId { get; set; }
     public string Remark { get; set; }
+}
+
+public class EquipmentEEClientDto : CreateUpdateEquipmentEEClientDto
+{
+    public Guid Id { get; set; }
 }
 
 public class EquipmentEEClientGetListInput : PagedAndSortedResultRequestDto

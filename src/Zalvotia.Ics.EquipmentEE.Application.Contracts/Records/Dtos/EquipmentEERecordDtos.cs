@@ -3,8 +3,9 @@ using Zalvotia.Ics.EquipmentEE.Enums;
 
 namespace Zalvotia.Ics.EquipmentEE.Records.Dtos;
 
-public class EquipmentEERecordDto : EntityDto<Guid>
+public class EquipmentEERecordDto
 {
+    public Guid Id { get; set; }
     public Guid ClientId { get; set; }
     public DateTime RecordTime { get; set; }
     public string Name { get; set; }
@@ -17,9 +18,6 @@ public class EquipmentEERecordDto : EntityDto<Guid>
 public class EquipmentEERecordGetListInput : PagedAndSortedResultRequestDto
 {
     public DateTime? RecordTimeStart { get; set; }
-    /// <summary>
-    /// A date: records of its whole day are included.
-    /// </summary>
     public DateTime? RecordTimeEnd { get; set; }
     public string Name { get; set; }
     public string Type { get; set; }
@@ -28,8 +26,9 @@ public class EquipmentEERecordGetListInput : PagedAndSortedResultRequestDto
     public Guid? ClientId { get; set; }
 }
 
-public class EquipmentEEInfoDto : EntityDto<Guid>
+public class EquipmentEEInfoDto
 {
+    public Guid Id { get; set; }
     public string SrcId { get; set; }
     public string Name { get; set; }
     public string Type { get; set; }
