@@ -28,10 +28,9 @@ public class IndexModel : EquipmentEEPageModel
     public async Task OnGetAsync(string deviceNo, string qrurl)
     {
         // 获取设备工号
-        var clientDto = await _service.GetClientAsync(deviceNo);
         // Kept separately from ViewModel because the page shows client details that are not part
         // of the record.
-        ClientDto = clientDto;
+        ClientDto = await _service.GetClientAsync(deviceNo);
         
         // 生成并返回设备提交记录信息
         var dto = await _service.SubmitAsync(deviceNo,qrurl);
